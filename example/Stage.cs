@@ -140,9 +140,13 @@ public class Stage {
 			level = Application.loadedLevelName;
 			Line ("level", " " + level);
 		} else {
-			Line ("removed", string.Concat (before.Except (Engine.objects).Select (o => " " + o.name + " at " + o.transform.position)));
+			Line ("removed", Places (before.Except (Engine.objects)));
 		}
-		Line ("made", string.Concat (Engine.objects.Except (before).Select (o => " " + o.name + " at " + o.transform.position)));
+		Line ("made", Places (Engine.objects.Except (before)));
+	}
+
+	static string Places (IEnumerable<GameObject> objects) {
+		return string.Concat (objects.Select (o => " " + o.name + " at " + o.transform.position));
 	}
 
 	void Line (string head, string changes) {
