@@ -102,6 +102,8 @@ public class Stage {
 		Component c = new GameObject (f.Name).AddComponent (t);
 		if (c is Image)
 			((Image) c).sprite = new Sprite (f.Name);
+		if (c is AudioSource)
+			((AudioSource) c).clip = new AudioClip { name = f.Name, length = 1 };
 		return c;
 	}
 

@@ -30,12 +30,14 @@ public class ger_loja : MonoBehaviour {
 
 
 	/// <summary>
-	/// Marks audio4 to survive the scene change so its sound continues into the next scene.
+	/// Marks audio4 to survive the scene change so its sound continues into the next scene, until
+	/// its clip ends.
 	/// </summary>
 	public void sair() {
 		audio4.audio.Play ();
 		Application.LoadLevel("artefatos");
 		DontDestroyOnLoad(audio4);
+		Destroy(audio4.gameObject, audio4.clip.length);
 	}
 
 	/// <summary>
@@ -84,10 +86,13 @@ public class ger_loja : MonoBehaviour {
 			audio7.audio.Play ();
 			audio4.audio.Play ();
 			// Application.LoadLevel finishes at the end of the frame, so the sources marked with
-			// DontDestroyOnLoad just after it still carry over and keep playing in the new scene.
+			// DontDestroyOnLoad just after it still carry over and keep playing in the new scene
+			// until their clips end.
 			Application.LoadLevel ("MapScene");
 			DontDestroyOnLoad (audio7);
 			DontDestroyOnLoad(audio4);
+			Destroy (audio7.gameObject, audio7.clip.length);
+			Destroy(audio4.gameObject, audio4.clip.length);
 		} else {
 			audio5.audio.Play ();
 			fala1.text = "You need to equip";

@@ -188,7 +188,12 @@ namespace UnityEngine {
 		}
 	}
 
+	public class AudioClip : Object {
+		public float length;
+	}
+
 	public class AudioSource : Behaviour {
+		public AudioClip clip;
 		public int plays;
 
 		public void Play () {
