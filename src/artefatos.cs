@@ -16,8 +16,8 @@ public class artefatos : MonoBehaviour
 	{
 		// Integer Range excludes 180, so art needs indices 0 to 179.
 		arte_menu=UnityEngine.Random.Range (0,180);
-		myImage.sprite = (Sprite)art[arte_menu];
-		myImage2.sprite = (Sprite)art[arte_menu];
+		myImage.sprite = art[arte_menu];
+		myImage2.sprite = art[arte_menu];
 	}
 	public IEnumerator take1 ()
 	{
@@ -31,7 +31,7 @@ public class artefatos : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		myImage.sprite = (Sprite)art[arte_menu];
-		myImage2.sprite = (Sprite)art[arte_menu];
+		myImage.sprite = art[arte_menu];
+		myImage2.sprite = art[arte_menu];
 	}
 }

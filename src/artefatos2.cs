@@ -11,7 +11,7 @@ public class artefatos2 : MonoBehaviour {
 	{
 		// A missing key reads as 0, so art needs at least one sprite.
 		arte_menu=PlayerPrefs.GetInt("artefatos");;
-		myImage.sprite = (Sprite)art[arte_menu];
+		myImage.sprite = art[arte_menu];
 	}
 
 	void Update ()

@@ -31,7 +31,7 @@ public class artefattopadrao : MonoBehaviour {
 		}
 		// Next frame's key is read from the label before it becomes the texture name.
 		nome = num_art1.text;
-		num_art1.text = premio.mainTexture.name.ToString();
+		num_art1.text = premio.mainTexture.name;
 
 	}
 }

@@ -29,7 +29,7 @@ public class valordoartefato : MonoBehaviour {
 		PlayerPrefs.SetInt(num_art1.text , valor);
 		// The label becomes the prize texture name. Next frame that name is stored as a key with
 		// value 2.
-		num_art1.text = premio.mainTexture.name.ToString();
+		num_art1.text = premio.mainTexture.name;
 	
 }
 }
