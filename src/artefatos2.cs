@@ -10,7 +10,7 @@ public class artefatos2 : MonoBehaviour {
 	void Start ()
 	{
 		// A missing key reads as 0, so art needs at least one sprite.
-		arte_menu=PlayerPrefs.GetInt("artefatos");;
+		arte_menu=PlayerPrefs.GetInt("artefatos");
 		myImage.sprite = art[arte_menu];
 	}
 

@@ -9,14 +9,14 @@ public class controledeavatar : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		avatar_menu=PlayerPrefs.GetInt("avatar_menu");;
+		avatar_menu=PlayerPrefs.GetInt("avatar_menu");
 		myImage.sprite = avatar[avatar_menu];
 	}
 
 	// Update is called once per frame
 	void Update () {
 		// Re-read every frame so a newly saved choice shows; value must index avatar.
-		avatar_menu=PlayerPrefs.GetInt("avatar_menu");;
+		avatar_menu=PlayerPrefs.GetInt("avatar_menu");
 		myImage.sprite = avatar[avatar_menu];
 	}
 }
