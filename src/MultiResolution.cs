@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class MultiResolution : MonoBehaviour {
 
-    private Transform m_tranform;
+    private Transform m_transform;
     private static float BASE_WIDTH = 480.0f;
     private static float BASE_HEIGHT = 800.0f;
 
@@ -12,7 +12,7 @@ public class MultiResolution : MonoBehaviour {
     // Use this for initialization
     void Start () {
 
-        m_tranform = this.transform;
+        m_transform = this.transform;
 
         setScale();
     }
@@ -24,6 +24,6 @@ public class MultiResolution : MonoBehaviour {
         baseRatio = (BASE_WIDTH / BASE_HEIGHT) * Screen.height;
         percentScale = Screen.width / baseRatio;
         // Only x is scaled, by the existing value; 1080 wide gives 0.9375.
-        m_tranform.localScale = new Vector3(m_tranform.localScale.x * percentScale, m_tranform.localScale.y, 1);
+        m_transform.localScale = new Vector3(m_transform.localScale.x * percentScale, m_transform.localScale.y, 1);
     }
 }
